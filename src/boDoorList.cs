@@ -30,31 +30,42 @@ namespace TorveLia
         }
 
         /// <summary>
-        /// Only a blank or whitespace sgroup returns the full list. Any other value returns
-        /// FilteredDoorList as last assigned, possibly null, without reading sgroup. sgroup must
-        /// not be null.
+        /// A blank or whitespace sgroup returns the full list. Any other value sets
+        /// FilteredDoorList to the doors whose Group equals sgroup, under their DoorList keys, and
+        /// returns it. sgroup must not be null.
         /// </summary>
         public Dictionary<int, boDoor> FilterByGroup(String sgroup)
         {
-            if (string.IsNullOrEmpty(sgroup.Trim()))
-                return this.DoorList;
-            else
-                return this._filteredDoorList;
+            return FilterBy(sgroup, delegate(boDoor d) { return d.Group; });
         }
 
         public Dictionary<int, boDoor> FilterByDoor(String door)
         {
-            return null;
+            return FilterBy(door, delegate(boDoor d) { return d.Door; });
         }
 
         public Dictionary<int, boDoor> FilterByBuilding(String building)
         {
-            return null;
+            return FilterBy(building, delegate(boDoor d) { return d.Building; });
         }
 
         public Dictionary<int, boDoor> FilterByFloor(String floor)
         {
-            return null;
+            return FilterBy(floor, delegate(boDoor d) { return d.Floor; });
+        }
+
+        private Dictionary<int, boDoor> FilterBy(String value, Converter<boDoor, string> field)
+        {
+            if (string.IsNullOrEmpty(value.Trim()))
+                return this.DoorList;
+
+            this._filteredDoorList = new Dictionary<int, boDoor>();
+            foreach (KeyValuePair<int, boDoor> entry in this.DoorList)
+            {
+                if (field(entry.Value) == value)
+                    this._filteredDoorList.Add(entry.Key, entry.Value);
+            }
+            return this._filteredDoorList;
         }
     }
 }
