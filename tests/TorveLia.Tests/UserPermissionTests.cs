@@ -17,10 +17,14 @@ namespace TorveLia.Tests
             user.PermAdministrator = true;
             Assert.All(Flags(user.Permissions), delegate(bool f) { Assert.True(f); });
 
+            user.PermLockLedDiag = false;
+            user.PermProgramLockClock = false;
             user.PermProgramLock = false;
+            user.PermInterrogateLock = false;
+            user.PermProgramDevice = false;
+            user.PermInterrogateDevice = false;
             user.PermOverrideLockProblem = false;
-            Assert.True(user.PermProgramLock);
-            Assert.True(user.PermOverrideLockProblem);
+            Assert.All(Flags(user.Permissions), delegate(bool f) { Assert.True(f); });
         }
 
         [Fact]
