@@ -51,12 +51,6 @@ namespace TorveLia.Tests
             AssertKeys(list.FilterByBuilding("North"), list, 10, 11);
             AssertKeys(list.FilterByFloor("2"), list, 11);
             AssertKeys(list.FilterByDoor("101"), list, 10, 12);
-        }
-
-        [Fact]
-        public void UnknownValueGivesEmptyDictionary()
-        {
-            boDoorList list = TwoGroups();
             AssertKeys(list.FilterByGroup("Nobody"), list);
         }
     }

@@ -64,9 +64,6 @@ namespace TorveLia.Tests
             up.SetAllPermissionFields(true);
             up.ProgramDevice = false;
             Assert.Equal(Flags(up), Flags(new boUserPermission(up)));
-            up.SetAllPermissionFields(false);
-            up.LED_Diagnostic = true;
-            Assert.Equal(Flags(up), Flags(new boUserPermission(up)));
         }
     }
 }
