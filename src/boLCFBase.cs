@@ -17,7 +17,15 @@ namespace TorveLia
 
         public static T MarshalFromByteArray<T>(T obj, ref byte[] buf, int offset)
         {
-            return (T)Marshal.PtrToStructure(Marshal.UnsafeAddrOfPinnedArrayElement(buf, offset), typeof(T));
+            GCHandle handle = GCHandle.Alloc(buf, GCHandleType.Pinned);
+            try
+            {
+                return (T)Marshal.PtrToStructure(Marshal.UnsafeAddrOfPinnedArrayElement(buf, offset), typeof(T));
+            }
+            finally
+            {
+                handle.Free();
+            }
         }
 
         /// <summary>
