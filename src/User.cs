@@ -58,7 +58,6 @@ namespace TorveLia
         {
             // Always returns true. The user is stored by reference, not copied, so later changes
             // to the caller's object show through User.
-            bool bOperationResult = true;
             try
             {
                 // Load Norravio Card User Information.
@@ -70,7 +69,7 @@ namespace TorveLia
                 // type and stack trace are not kept.
                 throw new Exception(caught.Message);
             }
-            return (bOperationResult);
+            return true;
         }
 
         #region Singleton
